@@ -1,0 +1,34 @@
+using UnityEngine;
+
+public class goz : MonoBehaviour {
+
+	LineRenderer lineRenderer;
+	public Transform laserHit;
+	public AudioClip gozlazeer;
+	AudioSource sesoynatici;
+	public Transform yon;
+	public float mermihizi;
+	public float atis_sikligi;
+
+	// Use this for initialization
+	void Start () {
+		sesoynatici = GetComponent<AudioSource>();
+		lineRenderer = GetComponent<LineRenderer>();
+		lineRenderer.enabled = true;
+		lineRenderer.useWorldSpace = true;
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		RaycastHit2D hitInfo =  Physics2D.Raycast(transform.position,yon.transform.position);
+		Debug.DrawLine(transform.position,hitInfo.point);
+		laserHit.position = hitInfo.point;
+		lineRenderer.SetPosition(0,transform.position);
+		lineRenderer.SetPosition(1,laserHit.position);
+		if (hitInfo.collider!=null && hitInfo.collider.tag=="Player")
+		{
+			sesoynatici.PlayOneShot(gozlazeer);
+			hitInfo.collider.transform.root.GetComponent<SystemCode>().zirh--;
+		}
+	}
+}
