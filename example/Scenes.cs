@@ -151,8 +151,8 @@ public static class Scenes
     static GameObject Explosion(GameObject parent)
     {
         var e = Obj("patlama", parent, active: false);
-        e.AddComponent<ParticleSystem>();
-        e.AddComponent<AutoDestory>();
+        e.AddComponent<ParticleSystem>().duration = 0.15f;
+        e.AddComponent<AutoDestory>().delaytime = 0.1f;
         return e;
     }
 
