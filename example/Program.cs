@@ -47,7 +47,11 @@ public static class Program
             case "release": Engine.Release(0); break;
             case "wait":
                 var frames = (int)Math.Round(float.Parse(arg, CultureInfo.InvariantCulture) / Frame);
-                for (var i = 1; i < frames && !Engine.Quit; i++) Engine.Step(Frame);
+                for (var i = 1; i < frames && !Engine.Quit; i++)
+                {
+                    Engine.Step(Frame);
+                    Screen(changed: true);
+                }
                 break; // its last frame is the one below
             case "": return;
             default: Console.WriteLine($"unknown command: {line}"); return;
@@ -71,14 +75,19 @@ public static class Program
         return true;
     }
 
-    // Each active Text and Image by its object's name, and where the vehicle is.
-    public static void Screen()
+    static string lastShown;
+
+    // Each active Text and Image by its object's name, and where the vehicle is; with `changed`, only
+    // when a Text or Image shows something else than the last time.
+    public static void Screen(bool changed = false)
     {
-        var shown = Engine.Objects.Where(g => g.activeInHierarchy).Select(g =>
+        var shown = string.Join(" | ", Engine.Objects.Where(g => g.activeInHierarchy).Select(g =>
             g.GetComponent<Text>() is Text t ? $"{g.name}: {t.text}" :
-            g.GetComponent<Image>() is Image i ? $"{g.name}: {(i.sprite == null ? "-" : i.sprite.name)}" :
-            g.tag == "Player" ? $"vehicle: {g.transform.position}" : null);
-        Console.WriteLine("screen | " + string.Join(" | ", shown.Where(s => s != null)));
+            g.GetComponent<Image>() is Image i ? $"{g.name}: {(i.sprite == null ? "-" : i.sprite.name)}" : null).Where(s => s != null));
+        if (changed && shown == lastShown) return;
+        lastShown = shown;
+        var vehicle = Engine.Objects.FirstOrDefault(g => g.tag == "Player");
+        Console.WriteLine("screen | " + (vehicle == null ? "" : $"vehicle: {vehicle.transform.position} | ") + shown);
     }
 }
 

@@ -35,7 +35,6 @@ namespace UnityEngine
         public bool enabled, useWorldSpace;
         Vector3[] positions = new Vector3[2];
         public void SetPosition(int index, Vector3 position) => positions[index] = position;
-        public Vector3 GetPosition(int index) => positions[index];
     }
 
     // Alive for its duration after its object became active.
