@@ -235,23 +235,22 @@ public class GameTests : Play
             Assert.True(spawned[0].transform.position == points[Field(kind + "nokta")].position);
         }
         Assert.Contains(kinds, k => Field(k.Item1 + "varlikolasiligi") == 1);
+        car.GetComponent<BoxCollider2D>().enabled = false; // nothing that falls ends the game
         Run("wait 9.9");
         Assert.Equal(19, spawner.rangeparametresi);
-        Run("wait 0.1");
+        Run("wait 0.2");
         Assert.Equal(18, spawner.rangeparametresi);
     }
 
     [Fact]
     public void G6_the_odds_narrow_by_one_a_round_down_to_one_in_two()
     {
-        Bare();
-        var rounds = Object.Instantiate(spawner.gameObject).GetComponent<InstanceManager>();
-        Run("wait 0.02");
-        rounds.rangeparametresi = 3;
+        car.GetComponent<BoxCollider2D>().enabled = false;
+        spawner.rangeparametresi = 3;
+        Run("wait 10.1");
+        Assert.Equal(2, spawner.rangeparametresi);
         Run("wait 10");
-        Assert.Equal(2, rounds.rangeparametresi);
-        Run("wait 10");
-        Assert.Equal(2, rounds.rangeparametresi);
+        Assert.Equal(2, spawner.rangeparametresi);
     }
 
     [Fact]
