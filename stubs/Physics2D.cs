@@ -42,7 +42,7 @@ namespace UnityEngine
         internal static HashSet<(Collider2D, Collider2D)> touching = new();
 
         static List<GameObject> Live() => Engine.all.Where(g => g.InScene && g.activeInHierarchy).ToList();
-        static List<Collider2D> Colliders() => Live().SelectMany(g => g.components.OfType<Collider2D>()).Where(c => c.enabled).ToList();
+        static List<Collider2D> Colliders(List<GameObject> live) => live.SelectMany(g => g.components.OfType<Collider2D>()).Where(c => c.enabled).ToList();
 
         static bool HasBody(Transform t) => t != null && (t.GetComponent<Rigidbody2D>() != null || HasBody(t.parent));
 
@@ -52,7 +52,7 @@ namespace UnityEngine
             var d = direction.normalized;
             var hit = new RaycastHit2D();
             var nearest = float.MaxValue;
-            foreach (var c in Colliders())
+            foreach (var c in Colliders(Live()))
             {
                 var m = origin - (Vector2)c.transform.position;
                 float b = m.x * d.x + m.y * d.y, disc = b * b - (m.x * m.x + m.y * m.y - Radius * Radius);
@@ -68,9 +68,10 @@ namespace UnityEngine
         internal static void Step(float dt)
         {
             if (dt <= 0) return;
-            foreach (var body in Live().SelectMany(g => g.components.OfType<Rigidbody2D>()).Where(b => !b.isKinematic))
+            var live = Live();
+            foreach (var body in live.SelectMany(g => g.components.OfType<Rigidbody2D>()).Where(b => !b.isKinematic))
                 body.transform.position += (Vector3)(body.velocity * dt);
-            var colliders = Colliders();
+            var colliders = Colliders(live);
             var now = new HashSet<(Collider2D, Collider2D)>();
             for (var i = 0; i < colliders.Count; i++)
                 for (var j = i + 1; j < colliders.Count; j++)

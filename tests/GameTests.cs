@@ -19,9 +19,7 @@ public class GameTests : Play
         spawner = Find<InstanceManager>("InstanceManager");
     }
 
-    static string Shown(string name) => Find<Text>(name).text;
     static bool Active(string name) => GameObject.Find(name) != null;
-    static int Count(string said, string what) => said.Split(what).Length - 1;
 
     // Clears what fell and the spawner, so that only what a test drops comes at the vehicle.
     void Bare()

@@ -5,7 +5,6 @@ using Xunit;
 
 public class MenuTests : Play
 {
-    static string Shown(string name) => Find<Text>(name).text;
     static string Slot(int i) => Find<Image>("Slot" + i).sprite?.name;
 
     [Fact]
@@ -77,7 +76,7 @@ public class MenuTests : Play
         var said = Run("click facebook", "click googlep", "click Sounds", "click helperr");
         Assert.Contains("[open] https://social.example/groups/game-community", said);
         Assert.Contains("[open] https://apps.example/dev/game-studio", said);
-        Assert.Equal(4, said.Split("[sound] sosyalsesler").Length - 1);
+        Assert.Equal(4, Count(said, "[sound] sosyalsesler"));
 
         Run("click soundson");
         Assert.DoesNotContain("[sound]", Run("click Sounds"));

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 // The engine is static state: one test at a time.
@@ -38,4 +39,6 @@ public abstract class Play
     protected static void Load(int level) => Capture(() => { Application.LoadLevel(level); Program.Command("wait 0.02"); });
 
     protected static T Find<T>(string name) => GameObject.Find(name).GetComponent<T>();
+    protected static string Shown(string name) => Find<Text>(name).text;
+    protected static int Count(string said, string what) => said.Split(what).Length - 1;
 }
