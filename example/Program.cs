@@ -4,6 +4,7 @@ using System;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
+using GoogleMobileAds.Api;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -42,6 +43,10 @@ public static class Program
                 var field = GameObject.Find(Scenes.GiftField);
                 if (field == null) { Console.WriteLine("the gift-code field is not on screen"); return; }
                 field.GetComponentInChildren<Text>().text = arg;
+                break;
+            case "watch":
+            case "close":
+                if (!RewardBasedVideoAd.Instance.Close(watched: words[0] == "watch")) { Console.WriteLine("no video on screen"); return; }
                 break;
             case "hold": Engine.Press(0); break;
             case "release": Engine.Release(0); break;

@@ -196,7 +196,8 @@ public static class Scenes
         laser.AddComponent<LineRenderer>();
         var g = Add<goz>(laser);
         g.laserHit = Obj("laserHit", laser).transform;
-        g.yon = Engine.Prefab(Obj("yon", null, 0, -1)).transform; // the beam's direction: down
+        g.yon = Obj("yon", laser, 0, -1).transform; // the point the beam aims at: straight down
+        g.atis_sikligi = 0.1f;
         return eye;
     }
 

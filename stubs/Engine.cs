@@ -293,7 +293,11 @@ namespace UnityEngine
             o.destroyed = true;
             if (o is GameObject g)
             {
-                foreach (var c in g.components) c.destroyed = true;
+                foreach (var c in g.components)
+                {
+                    if (c.awoken) Send(c, "OnDestroy");
+                    c.destroyed = true;
+                }
                 foreach (var child in g.transform.children.ToList()) Kill(child.gameObject);
                 g.transform.parent?.children.Remove(g.transform);
                 all.Remove(g);
@@ -379,6 +383,7 @@ namespace UnityEngine
     {
         public static float deltaTime;
         public static float timeScale = 1;
+        public static float time => Engine.time;
     }
 
     // Kept in a plain text file (PLAYERPREFS, else playerprefs.txt), one key=value a line.

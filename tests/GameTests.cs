@@ -257,8 +257,12 @@ public class GameTests : Play
         Bare();
         var turret = Drop(spawner.tekliPrefabs, 0, 5, held: true);
         var barrel = turret.GetComponentInChildren<Dusmancins>();
+        var idle = Drop(spawner.tekliPrefabs, 3, 5, held: true).GetComponentInChildren<Dusmancins>();
         var said = Run("wait 0.04");
         Assert.True(barrel.hedeftem);
+        Assert.False(idle.hedeftem); // its laser meets nothing and runs on down
+        Assert.Equal(idle.transform.position.x, idle.laserHit.position.x, 3);
+        Assert.True(idle.laserHit.position.y < car.transform.position.y);
         Assert.Equal(-3.5f, barrel.laserHit.position.y, 3);
         Assert.Contains("[sound] hedefses", said);
         var marker = Engine.Objects.Single(g => g.name == "hedef");
@@ -283,17 +287,22 @@ public class GameTests : Play
     }
 
     [Fact]
-    public void G8_the_eye_laser_takes_1_armor_a_frame_while_it_meets_the_player()
+    public void G8_the_eye_laser_aimed_at_its_direction_takes_1_armor_at_its_rate_while_it_meets_the_player()
     {
         Bare();
-        Drop(spawner.gozPrefabs, 0, 5, held: true);
+        var eye = Drop(spawner.gozPrefabs, 0, 5, held: true).GetComponentInChildren<goz>();
         var said = Run("wait 0.1");
-        Assert.Equal(95, game.zirh);
-        Assert.Equal(5, Count(said, "[sound] gozlazeer"));
+        Assert.Equal(99, game.zirh);
+        Assert.Equal(1, Count(said, "[sound] gozlazeer"));
+        Run("wait 0.1");
+        Assert.Equal(98, game.zirh);
         Run("hold", "wait 1");
         var armor = game.zirh;
         Run("wait 0.5");
         Assert.Equal(armor, game.zirh);
+        // It meets nothing now: the beam runs on down, past where the vehicle was.
+        Assert.Equal(eye.transform.position.x, eye.laserHit.position.x, 3);
+        Assert.True(eye.laserHit.position.y < car.transform.position.y);
     }
 
     [Fact]

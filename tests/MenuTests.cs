@@ -100,14 +100,21 @@ public class MenuTests : Play
     }
 
     [Fact]
-    public void M4_the_rewarded_video_adds_3000_gold_and_the_interstitial_shows()
+    public void M4_the_rewarded_video_watched_to_its_end_adds_3000_gold_and_each_ad_shows_again()
     {
         PlayerPrefs.SetInt("altin", 100);
         Assert.Contains("[ad] rewarded video YOUR_REWARDED_AD_UNIT_ID shown", Run("click startbaslavideoya"));
+        Run("close");
+        Assert.Equal(100, PlayerPrefs.GetInt("altin"));
+        Assert.Contains("[ad] rewarded video YOUR_REWARDED_AD_UNIT_ID shown", Run("click startbaslavideoya"));
+        Run("watch");
         Assert.Equal(3100, PlayerPrefs.GetInt("altin"));
-        var said = Run("click startbaslareklama");
-        Assert.Contains("[ad] interstitial YOUR_INTERSTITIAL_AD_UNIT_ID shown", said);
-        Assert.Equal(3100, PlayerPrefs.GetInt("altin"));
+        Load(0); // a menu loaded again rewards once
+        Run("click startbaslavideoya", "watch");
+        Assert.Equal(6100, PlayerPrefs.GetInt("altin"));
+        var said = Run("click startbaslareklama", "click startbaslareklama");
+        Assert.Equal(2, Count(said, "[ad] interstitial YOUR_INTERSTITIAL_AD_UNIT_ID shown"));
+        Assert.Equal(6100, PlayerPrefs.GetInt("altin"));
     }
 
     [Fact]

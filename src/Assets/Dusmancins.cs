@@ -100,6 +100,7 @@ public class Dusmancins : MonoBehaviour
 
 
         RaycastHit2D hit = Physics2D.Raycast(transform.position, -transform.up);
+        if (hit.collider == null) hit.point = transform.position - transform.up * 100; // nothing met: the laser runs on
 
         Debug.DrawLine(transform.position, hit.point);
 

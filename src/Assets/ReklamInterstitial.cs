@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
@@ -30,10 +31,27 @@ public class ReklamInterstitial : MonoBehaviour
 
         AdRequest ReklamIstegi2 = new AdRequest.Builder().Build();
 
-       
+        ReklamOzelligi.OnAdRewarded += OdulVer;
+        ReklamOzelligi.OnAdClosed += VideoYukle;
 
         ReklamOzelligi.LoadAd(ReklamIstegi2, "YOUR_REWARDED_AD_UNIT_ID");
 
+    }
+
+    void OnDestroy()
+    {
+        RewardBasedVideoAd.Instance.OnAdRewarded -= OdulVer;
+        RewardBasedVideoAd.Instance.OnAdClosed -= VideoYukle;
+    }
+
+    void OdulVer(object sender, Reward odul)
+    {
+        PlayerPrefs.SetInt("altin", PlayerPrefs.GetInt("altin") + 3000);
+    }
+
+    void VideoYukle(object sender, EventArgs args)
+    {
+        RewardBasedVideoAd.Instance.LoadAd(new AdRequest.Builder().Build(), "YOUR_REWARDED_AD_UNIT_ID");
     }
 
 
@@ -47,6 +65,9 @@ public class ReklamInterstitial : MonoBehaviour
         }
 
         reklamObjesi.Show();
+
+        reklamObjesi = new InterstitialAd("YOUR_INTERSTITIAL_AD_UNIT_ID");
+        reklamObjesi.LoadAd(new AdRequest.Builder().Build());
     }
 
 
@@ -67,9 +88,6 @@ public class ReklamInterstitial : MonoBehaviour
         }
 
         RewardBasedVideoAd.Instance.Show();
-
-        PlayerPrefs.SetInt("altin", PlayerPrefs.GetInt("altin") + 3000);
-
 
     }
 
