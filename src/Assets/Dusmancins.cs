@@ -184,12 +184,12 @@ public class Dusmancins : MonoBehaviour
             sesoynatici.PlayOneShot(mermiatesleme);
             //çekirdeğimiz için
 
-            GameObject clone = Instantiate(prefabkovan) as GameObject;
+            GameObject clone = Instantiate(prefabkovan);
             clone.transform.position = kovancikisnoktasi.transform.position;
 
 
 
-            GameObject clone2 = Instantiate(prefabscekirdek) as GameObject;
+            GameObject clone2 = Instantiate(prefabscekirdek);
             clone2.transform.position = transform.position;
 
             alevler.SetActive(true);

@@ -438,7 +438,7 @@ public class SystemCode : MonoBehaviour
 
             //parçaları çıkarttım
 
-            GameObject clone = Instantiate(levelobjeleriPrabs) as GameObject;
+            GameObject clone = Instantiate(levelobjeleriPrabs);
 
             clone.transform.position = Spawn.transform.position;
 

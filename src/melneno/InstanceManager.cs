@@ -83,7 +83,7 @@ public class InstanceManager : MonoBehaviour {
 	{
 
 		zirhnokta=Random.Range(0,8);
-		GameObject ZirhClone = Instantiate(ZirhPrefabs) as GameObject;
+		GameObject ZirhClone = Instantiate(ZirhPrefabs);
 		ZirhClone.transform.position = zirhnoktalar[zirhnokta].position;
 	}
 	void yakitolasilik()
@@ -109,7 +109,7 @@ public class InstanceManager : MonoBehaviour {
 	{
 		
 		yakitnokta=Random.Range(0,8);
-		GameObject yakitClone = Instantiate(yakitPrefabs) as GameObject;
+		GameObject yakitClone = Instantiate(yakitPrefabs);
 		yakitClone.transform.position = yakitnoktalar[yakitnokta].position;
 	}
 	void altinolasilik()
@@ -135,7 +135,7 @@ public class InstanceManager : MonoBehaviour {
 	{
 		
 		altinnokta=Random.Range(0,8);
-		GameObject altinClone = Instantiate(altinPrefabs) as GameObject;
+		GameObject altinClone = Instantiate(altinPrefabs);
 		altinClone.transform.position = altinnoktalar[altinnokta].position;
 	}
 	void tekliolasilik()
@@ -161,7 +161,7 @@ public class InstanceManager : MonoBehaviour {
 	{
 	
 		teklinokta=Random.Range(0,6);
-		GameObject tekliClone = Instantiate(tekliPrefabs) as GameObject;
+		GameObject tekliClone = Instantiate(tekliPrefabs);
 		tekliClone.transform.position = teklinoktalar[teklinokta].position;
 	}
 	void ikiliolasilik()
@@ -187,7 +187,7 @@ public class InstanceManager : MonoBehaviour {
 	{
 	
 		ikilinokta=Random.Range(0,5);
-		GameObject ikiliClone = Instantiate(ikiliPrefabs) as GameObject;
+		GameObject ikiliClone = Instantiate(ikiliPrefabs);
 		ikiliClone.transform.position = ikilinoktalar[ikilinokta].position;
 	}
 	void seriolasilik()
@@ -214,7 +214,7 @@ public class InstanceManager : MonoBehaviour {
 	{
 	
 		serinokta=Random.Range(0,5);
-		GameObject seriClone = Instantiate(seriPrefabs) as GameObject;
+		GameObject seriClone = Instantiate(seriPrefabs);
 		seriClone.transform.position = serinoktalar[serinokta].position;
 	}
 	void mayinolasilik()
@@ -240,7 +240,7 @@ public class InstanceManager : MonoBehaviour {
 	{
 		
 		mayinnokta=Random.Range(0,6);
-		GameObject mayinClone = Instantiate(mayinPrefabs) as GameObject;
+		GameObject mayinClone = Instantiate(mayinPrefabs);
 		mayinClone.transform.position = mayinnoktalar[mayinnokta].position;
 	}
 	void mitnatisolasilik()
@@ -266,7 +266,7 @@ public class InstanceManager : MonoBehaviour {
 	{
 		
 		mitnatisnokta=Random.Range(0,6);
-		GameObject mitnatisClone = Instantiate(mitnatisPrefabs) as GameObject;
+		GameObject mitnatisClone = Instantiate(mitnatisPrefabs);
 		mitnatisClone.transform.position = mitnatisnoktalar[mitnatisnokta].position;
 	}
 	void gozolasilik()
@@ -292,7 +292,7 @@ public class InstanceManager : MonoBehaviour {
 	{
 
 		goznokta=Random.Range(0,6);
-		GameObject gozClone = Instantiate(gozPrefabs) as GameObject;
+		GameObject gozClone = Instantiate(gozPrefabs);
 		gozClone.transform.position = goznoktalar[goznokta].position;
 	}
 	void fuzeolasilik()
@@ -318,7 +318,7 @@ public class InstanceManager : MonoBehaviour {
 	{
 		
 		fuzenokta=Random.Range(0,6);
-		GameObject fuzeClone = Instantiate(fuzePrefabs) as GameObject;
+		GameObject fuzeClone = Instantiate(fuzePrefabs);
 		fuzeClone.transform.position = fuzenoktalar[fuzenokta].position;
 	}
 	void buzolasilik()
@@ -344,7 +344,7 @@ public class InstanceManager : MonoBehaviour {
 	{
 
 		buznokta=Random.Range(0,6);
-		GameObject buzClone = Instantiate(buzPrefabs) as GameObject;
+		GameObject buzClone = Instantiate(buzPrefabs);
 		buzClone.transform.position = buznoktalar[buznokta].position;
 	}
 }
