@@ -240,8 +240,7 @@ public class Dusmancins : MonoBehaviour
     {
         if (PrefabsStartEngel != null)
         {
-            GameObject prediction = Instantiate(PrefabsStartEngel);
-            engelrotasi = prediction;
+            engelrotasi = Instantiate(PrefabsStartEngel);
         }
     }
 }

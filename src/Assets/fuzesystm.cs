@@ -54,14 +54,12 @@ public class fuzesystm : MonoBehaviour
         {
             sesoynatici.PlayOneShot(fuzeses);
 
-            GameObject clone = Instantiate(FuzePreabs);
-
-            yondeistirenfuze = clone;
+            yondeistirenfuze = Instantiate(FuzePreabs);
 
 
 
 
-            clone.transform.position = transform.position;
+            yondeistirenfuze.transform.position = transform.position;
 
             ateseffect.SetActive(true);
 
