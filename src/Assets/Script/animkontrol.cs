@@ -12,7 +12,7 @@ public class animkontrol : MonoBehaviour {
 	public int yakit=100;
 	public int zirh=100;
 	public int itisgucu=3;
-	private int a,b,c,d,sesparametresi;
+	private int bayrakvar,kepvar,cantavar,pelerinvar,sesparametresi;
 	
 	public Text zirhtext;
 	public Text itistext;
@@ -198,26 +198,26 @@ public class animkontrol : MonoBehaviour {
 		   PlayerPrefs.GetInt("kd")==1 || PlayerPrefs.GetInt("km")==1 || PlayerPrefs.GetInt("rs")==1 ||
 		   PlayerPrefs.GetInt("in")==1 || PlayerPrefs.GetInt("cn")==1 || PlayerPrefs.GetInt("am")==1 ||
 		   PlayerPrefs.GetInt("it")==1 || PlayerPrefs.GetInt("bl")==1 || PlayerPrefs.GetInt("eu")==1){
-			a=2;
+			bayrakvar=2;
 		}
 		
 		if(PlayerPrefs.GetInt("k1")==1 || PlayerPrefs.GetInt("k2")==1 || PlayerPrefs.GetInt("k3")==1 || PlayerPrefs.GetInt("k4")==1 || PlayerPrefs.GetInt("k5")==1 || PlayerPrefs.GetInt("k6")==1 ||
 		   PlayerPrefs.GetInt("k7")==1 || PlayerPrefs.GetInt("k8")==1 || PlayerPrefs.GetInt("k9")==1 || PlayerPrefs.GetInt("k10")==1 ||	PlayerPrefs.GetInt("k11")==1 || PlayerPrefs.GetInt("k12")==1 ||
 		   PlayerPrefs.GetInt("k13")==1 || PlayerPrefs.GetInt("k14")==1 || PlayerPrefs.GetInt("k15")==1 || PlayerPrefs.GetInt("k16")==1 ||PlayerPrefs.GetInt("k17")==1 ||	PlayerPrefs.GetInt("k18")==1 ){
-			b=2;
+			kepvar=2;
 		}
 		
 		if(PlayerPrefs.GetInt("c1")==1 || PlayerPrefs.GetInt("c2")==1){
-			c=2;
+			cantavar=2;
 		}
 		
 		if(PlayerPrefs.GetInt("p1")==1 || PlayerPrefs.GetInt("p2")==1 || PlayerPrefs.GetInt("p3")==1 || PlayerPrefs.GetInt("p4")==1 || PlayerPrefs.GetInt("p5")==1 || PlayerPrefs.GetInt("p6")==1
 		   ||PlayerPrefs.GetInt("p7")==1 || PlayerPrefs.GetInt("p8")==1){
-			d=2;
+			pelerinvar=2;
 		}
 		
 		//1000
-		if ( (a==2)&(!(b==2))&(!(c==2))&(!(d==2)) )
+		if ( (bayrakvar==2)&(!(kepvar==2))&(!(cantavar==2))&(!(pelerinvar==2)) )
 		{
 			zirh=110;itisgucu=3;yakit=100;
 			zirhtext.text=zirh.ToString();
@@ -225,7 +225,7 @@ public class animkontrol : MonoBehaviour {
 			yakittext.text=yakit.ToString();			
 		}
 		//0100
-		if ( (!(a==2))&(b==2)&(!(c==2))&(!(d==2)) )
+		if ( (!(bayrakvar==2))&(kepvar==2)&(!(cantavar==2))&(!(pelerinvar==2)) )
 		{
 			zirh=140;itisgucu=3;yakit=100;
 			zirhtext.text=zirh.ToString();
@@ -233,7 +233,7 @@ public class animkontrol : MonoBehaviour {
 			yakittext.text=yakit.ToString();				
 		}
 		//0010
-		if ( (!(a==2))&(!(b==2))&(c==2)&(!(d==2)) )
+		if ( (!(bayrakvar==2))&(!(kepvar==2))&(cantavar==2)&(!(pelerinvar==2)) )
 		{
 			zirh=100;itisgucu=3;yakit=140;
 			zirhtext.text=zirh.ToString();
@@ -241,7 +241,7 @@ public class animkontrol : MonoBehaviour {
 			yakittext.text=yakit.ToString();				
 		}
 		//0001
-		if ( (!(a==2))&(!(b==2))&(!(c==2))&(d==2) )
+		if ( (!(bayrakvar==2))&(!(kepvar==2))&(!(cantavar==2))&(pelerinvar==2) )
 		{
 			zirh=100;itisgucu=4;yakit=100;
 			zirhtext.text=zirh.ToString();
@@ -249,7 +249,7 @@ public class animkontrol : MonoBehaviour {
 			yakittext.text=yakit.ToString();				
 		}
 		//1100
-		if ( (a==2)&(b==2)&(!(c==2))&(!(d==2)) )
+		if ( (bayrakvar==2)&(kepvar==2)&(!(cantavar==2))&(!(pelerinvar==2)) )
 		{
 			zirh=150;itisgucu=3;yakit=100;
 			zirhtext.text=zirh.ToString();
@@ -257,7 +257,7 @@ public class animkontrol : MonoBehaviour {
 			yakittext.text=yakit.ToString();				
 		}
 		//1010
-		if ( (a==2)&(!(b==2))&(c==2)&(!(d==2)) )
+		if ( (bayrakvar==2)&(!(kepvar==2))&(cantavar==2)&(!(pelerinvar==2)) )
 		{		
 			zirh=110;itisgucu=3;yakit=140;
 			zirhtext.text=zirh.ToString();
@@ -265,7 +265,7 @@ public class animkontrol : MonoBehaviour {
 			yakittext.text=yakit.ToString();				
 		}
 		//1001
-		if ( (a==2)&(!(b==2))&(!(c==2))&(d==2) )
+		if ( (bayrakvar==2)&(!(kepvar==2))&(!(cantavar==2))&(pelerinvar==2) )
 		{
 			zirh=110;itisgucu=4;yakit=100;
 			zirhtext.text=zirh.ToString();
@@ -273,7 +273,7 @@ public class animkontrol : MonoBehaviour {
 			yakittext.text=yakit.ToString();				
 		}
 		//0110
-		if ( (!(a==2))&(b==2)&(c==2)&(!(d==2)) )
+		if ( (!(bayrakvar==2))&(kepvar==2)&(cantavar==2)&(!(pelerinvar==2)) )
 		{
 			zirh=140;itisgucu=3;yakit=140;
 			zirhtext.text=zirh.ToString();
@@ -281,7 +281,7 @@ public class animkontrol : MonoBehaviour {
 			yakittext.text=yakit.ToString();				
 		}
 		//0101
-		if ( (!(a==2))&(b==2)&(!(c==2))&(d==2) )
+		if ( (!(bayrakvar==2))&(kepvar==2)&(!(cantavar==2))&(pelerinvar==2) )
 		{
 			zirh=140;itisgucu=4;yakit=100;
 			zirhtext.text=zirh.ToString();
@@ -289,7 +289,7 @@ public class animkontrol : MonoBehaviour {
 			yakittext.text=yakit.ToString();				
 		}
 		//0011
-		if ( (!(a==2))&(!(b==2))&(c==2)&(d==2) )
+		if ( (!(bayrakvar==2))&(!(kepvar==2))&(cantavar==2)&(pelerinvar==2) )
 		{
 			zirh=100;itisgucu=4;yakit=140;
 			zirhtext.text=zirh.ToString();
@@ -298,7 +298,7 @@ public class animkontrol : MonoBehaviour {
 		}
 		
 		//1110
-		if ( (a==2)&(b==2)&(c==2)&(!(d==2)) )
+		if ( (bayrakvar==2)&(kepvar==2)&(cantavar==2)&(!(pelerinvar==2)) )
 		{					
 			zirh=150;itisgucu=3;yakit=140;
 			zirhtext.text=zirh.ToString();
@@ -307,7 +307,7 @@ public class animkontrol : MonoBehaviour {
 		}
 		
 		//1011
-		if ( (a==2)&(!(b==2))&(c==2)&(d==2) )
+		if ( (bayrakvar==2)&(!(kepvar==2))&(cantavar==2)&(pelerinvar==2) )
 		{
 			zirh=110;itisgucu=4;yakit=140;
 			zirhtext.text=zirh.ToString();
@@ -315,7 +315,7 @@ public class animkontrol : MonoBehaviour {
 			yakittext.text=yakit.ToString();			
 		}
 		//1101
-		if ( (a==2)&(b==2)&(!(c==2))&(d==2) )
+		if ( (bayrakvar==2)&(kepvar==2)&(!(cantavar==2))&(pelerinvar==2) )
 		{
 			zirh=150;itisgucu=4;yakit=100;
 			zirhtext.text=zirh.ToString();
@@ -323,7 +323,7 @@ public class animkontrol : MonoBehaviour {
 			yakittext.text=yakit.ToString();		
 		}
 		//0111
-		if ( (!(a==2))&(b==2)&(c==2)&(d==2) )
+		if ( (!(bayrakvar==2))&(kepvar==2)&(cantavar==2)&(pelerinvar==2) )
 		{
 			zirh=140;itisgucu=4;yakit=140;
 			zirhtext.text=zirh.ToString();
@@ -331,7 +331,7 @@ public class animkontrol : MonoBehaviour {
 			yakittext.text=yakit.ToString();			
 		}
 		//1111
-		if ( (a==2)&(b==2)&(c==2)&(d==2) )
+		if ( (bayrakvar==2)&(kepvar==2)&(cantavar==2)&(pelerinvar==2) )
 		{	
 			zirh=150;itisgucu=4;yakit=140;
 			zirhtext.text=zirh.ToString();
@@ -339,7 +339,7 @@ public class animkontrol : MonoBehaviour {
 			yakittext.text=yakit.ToString();			
 		}
 		//0000
-		if ( (!(a==2))&(!(b==2))&(!(c==2))&(!(d==2)) )
+		if ( (!(bayrakvar==2))&(!(kepvar==2))&(!(cantavar==2))&(!(pelerinvar==2)) )
 		{
 			zirh=100;itisgucu=3;yakit=100;
 			zirhtext.text=zirh.ToString();
